@@ -1,0 +1,12 @@
+using UnityEngine;
+
+namespace UniPlay.Core.Constants
+{
+  public static class Vector3Constants
+  {
+    /// <summary>
+    /// Vector tolerance on the length of the difference, reused from the float tolerance.
+    /// </summary>
+    public const float DefaultMagnitudeTolerance = FloatConstants.DefaultTolerance;
+  }
+}
