@@ -1,3 +1,7 @@
+using UniPlay.Core.Ticking;
+using UniPlay.Core.Time;
+using UniPlay.Core.Verification;
+
 namespace UniPlay.Core.View
 {
   /// <summary>
@@ -6,9 +10,30 @@ namespace UniPlay.Core.View
   /// </summary>
   public sealed class PeriodicTimerView : ITimerView
   {
+    private readonly float m_period;
+    private float m_elapsed;
+
     /// <summary>
-    /// Declared only; nothing shown here raises it.
+    /// Raised each time the ticker's time has advanced by the period.
     /// </summary>
     public event System.Action<ITimerView> OnTrigger;
+
+    public PeriodicTimerView(ITicker ticker, float period)
+    {
+      period.CheckGreaterThanZero();
+      m_period = period;
+
+      ticker.AddDelegate(OnTick);
+    }
+
+    private void OnTick(ITime time)
+    {
+      m_elapsed += time.DeltaTime;
+      while (m_elapsed >= m_period)
+      {
+        m_elapsed -= m_period;
+        OnTrigger?.Invoke(this);
+      }
+    }
   }
 }
