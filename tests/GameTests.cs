@@ -75,7 +75,7 @@ namespace Tests
       Play.Frames(1);
       Assert.Equal(3, moves);
 
-      var blind = new MouseInputModel(EngineTickers.UpdateTicker, camera, ~(1 << 8));
+      var blind = new MouseInputModel(EngineTickers.UpdateTicker, camera, 1 << 9);
       UnityEngine.Input.mousePosition = new Vector3(400, 300, 0);
       Play.AssertNear(new Vector3(0, -1990, 0), blind.WorldPosition, 0.01f);
     }
