@@ -64,8 +64,10 @@ namespace UnityEngine
       var nearest = float.PositiveInfinity;
       foreach (var box in Engine.Components<BoxCollider>())
       {
+        if ((layerMask & (1 << box.gameObject.layer)) == 0)
+          continue;
         var distance = box.Distance(ray);
-        if ((layerMask & (1 << box.gameObject.layer)) != 0 && distance <= maxDistance && distance < nearest)
+        if (distance <= maxDistance && distance < nearest)
           nearest = distance;
       }
 
