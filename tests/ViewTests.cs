@@ -96,12 +96,12 @@ namespace Tests
     [Fact]
     public void PreConditionChecksThrowForBrokenValuesOnly()
     {
-      Assert.Throws<InvalidCastException>(() => ((object)null).CheckIsNotNull());
+      Assert.Throws<ArgumentNullException>(() => ((object)null).CheckIsNotNull());
       new object().CheckIsNotNull();
-      Assert.Throws<InvalidCastException>(() => "".CheckIsNotNullOrEmpty());
+      Assert.Throws<ArgumentException>(() => "".CheckIsNotNullOrEmpty());
       "a".CheckIsNotNullOrEmpty();
       Assert.Throws<InvalidCastException>(() => new List<int>().CheckIsNotEmpty());
-      Assert.Throws<InvalidCastException>(() => ((List<int>)null).CheckIsNotEmpty());
+      Assert.Throws<ArgumentNullException>(() => ((List<int>)null).CheckIsNotEmpty());
       new List<int> { 1 }.CheckIsNotEmpty();
 
       Assert.Throws<InvalidCastException>(() => 0.CheckNotZero());

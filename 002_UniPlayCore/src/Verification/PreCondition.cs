@@ -11,7 +11,7 @@ namespace UniPlay.Core.Verification
     {
 #if UNITY_EDITOR
       if(value == null)
-        throw new InvalidCastException("Variable must not be null!");
+        throw new ArgumentNullException(nameof(value), "Variable must not be null!");
 #endif
     }
 
@@ -19,7 +19,7 @@ namespace UniPlay.Core.Verification
     {
 #if UNITY_EDITOR
       if (string.IsNullOrEmpty(value))
-        throw new InvalidCastException("Variable must not be null or empty!");
+        throw value == null ? new ArgumentNullException(nameof(value), "Variable must not be null or empty!") : new ArgumentException("Variable must not be null or empty!", nameof(value));
 #endif
     }
 
