@@ -9,7 +9,7 @@ namespace Code.Input
     public class MouseInputModel : IMouseInputModel
     {
         private readonly Camera m_camera;
-        private Vector3 m_lastMousePoition;
+        private Vector3 m_lastMousePosition;
         private readonly LayerMask m_raycastMask;
 
 
@@ -29,9 +29,9 @@ namespace Code.Input
         {
             // Squared distance: this fires after moving over 0.1 pixels from the last reported
             // position, so slow drift still adds up.
-            if ((UnityEngine.Input.mousePosition - m_lastMousePoition).sqrMagnitude > 0.01f)
+            if ((UnityEngine.Input.mousePosition - m_lastMousePosition).sqrMagnitude > 0.01f)
             {
-                m_lastMousePoition = UnityEngine.Input.mousePosition;
+                m_lastMousePosition = UnityEngine.Input.mousePosition;
                 OnMouseMoved?.Invoke(this);
             }
         }
