@@ -1,5 +1,5 @@
-// The start: plays the part of the scene and of the engine (on the engine stand-in in stubs/)
-// and prints what each of the game's jobs gives.
+// Plays the part of the scene and of the engine (on the engine stand-in in stubs/) and prints
+// what each of the game's scripts does.
 using System;
 using Code.Input;
 using UniPlay.Core.View;

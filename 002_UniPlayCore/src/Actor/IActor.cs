@@ -11,8 +11,8 @@ namespace UniPlay.Core.Actor
   public interface IActor
   {
     /// <summary>
-    /// The shown interface declares no failure contract, so what a lookup for a view or model the
-    /// actor lacks returns depends on each implementer.
+    /// No failure contract is declared, so what a lookup for a view or model the actor lacks
+    /// returns depends on each implementer.
     /// </summary>
     T GetView<T>() where T : IView;
     T GetModel<T>() where T : IModel;
